@@ -45,8 +45,13 @@ namespace BelneVo.Crawler.Gui
 
 		#region -- Private Methods --
 
+		private readonly MemoryStream _designerLayout = new MemoryStream();
+
 		private void RestoreLayout()
 		{
+			// The designer's layout is kept before the saved one is applied, for Reset view.
+			dockManager1.SaveLayoutToStream(_designerLayout);
+
 			// The layout file lives in the folder from Utils.GetFolder and has the same name as
 			// the one SaveLayout writes; on first run it does not exist yet, so the designer
 			// layout is kept.
@@ -326,6 +331,8 @@ namespace BelneVo.Crawler.Gui
 
 		private void BarButtonItem_ResetView_ItemClick(object sender, ItemClickEventArgs e)
 		{
+			_designerLayout.Position = 0;
+			dockManager1.RestoreLayoutFromStream(_designerLayout);
 		}
 
 		private void ContextMenuStrip_Crawler_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

@@ -19,14 +19,15 @@ namespace BelneVo.Crawler.Gui
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
                 MainForm = new MainForm();
+                RemoteCrawlerProcess.StartServer();
                 Application.Run(MainForm);
             }
             catch (Exception e)
             {
-                // The dialog is shown before the fatal entry is logged, so the log is written only
-                // after the user closes it.
-                MessageBox.Show(e.ToString(), "Fatal exception occured, see log for details!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                // The fatal entry is logged before the dialog is shown, so the log holds the details
+                // that the dialog asks the user to read.
                 Log.Fatal("", e);
+                MessageBox.Show(e.ToString(), "Fatal exception occured, see log for details!", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             // The log file is sent after Run returns or after the fatal exception has been

@@ -1,0 +1,11 @@
+namespace BelneVo.Core.Classes
+{
+    public enum State
+    {
+        Stopped,
+        Running,
+        Paused,
+        Finished,
+        Failed
+    }
+}
