@@ -339,10 +339,10 @@ namespace BelneVo.Crawler.Tests
             try
             {
                 var program = RunningProgram.StartMain();
-                RunningProgram.WaitFor(() => Application.OpenForms.Count > 0);
+                Form dialog = null;
+                RunningProgram.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Fatal exception occured, see log for details!")) != null);
 
                 Assert.Contains("FATAL", RunningProgram.ReadLog());
-                var dialog = Application.OpenForms[0];
                 dialog.Invoke((MethodInvoker)dialog.Close);
                 Assert.True(program.Join(15000));
             }
