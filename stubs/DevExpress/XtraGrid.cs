@@ -56,23 +56,13 @@ namespace DevExpress.XtraGrid
                     DefaultCellStyle = { Format = column.DisplayFormat.FormatString }
                 });
             }
-            if (ColumnCount > 0)
-                RefreshRows();
+            RefreshRows();
         }
 
         internal void RefreshRows()
         {
-            if (ColumnCount == 0)
-                ApplyView();
-            else
-                RowCount = List?.Count ?? 0;
+            RowCount = List?.Count ?? 0;
             Invalidate();
-        }
-
-        protected override void OnCreateControl()
-        {
-            base.OnCreateControl();
-            ApplyView();
         }
 
         protected override void OnCellValueNeeded(DataGridViewCellValueEventArgs e)
