@@ -50,9 +50,9 @@ namespace BelneVo.Crawler.Gui
                 if (Crawler == null)
                     return "(No crawler)";
 
-                var n = Crawler.ActionEngine.CurrentAction;
+                var action = Crawler.ActionEngine.CurrentAction;
                 // An empty string means the action engine has no current action.
-                return n != null ? "Name=" + n.Name + " Type=" + n.GetType() + " Id=" + n.Id : "";
+                return action != null ? "Name=" + action.Name + " Type=" + action.GetType() + " Id=" + action.Id : "";
             }
         }
 
