@@ -84,8 +84,7 @@ namespace BelneVo.Crawler.Gui
 			if (!_crawlerTabPages.ContainsKey(context.Crawler))
 				return null;
 
-			XtraTabPage tp = _crawlerTabPages[context.Crawler];
-			return tp.Controls[0] as CrawlerItemControl;
+			return _crawlerTabPages[context.Crawler].Controls[0] as CrawlerItemControl;
 		}
 
 		public void Logger(string s)
@@ -337,11 +336,9 @@ namespace BelneVo.Crawler.Gui
 
 		private void ContextMenuStrip_Crawler_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
-			var rows = gridView_Crawlers.GetSelectedRows();
-
 			// Every selected row gets the chosen action, so several crawlers can be shown or
 			// reloaded at once.
-			foreach (var row in rows)
+			foreach (var row in gridView_Crawlers.GetSelectedRows())
 			{
 				var crawlerItem = (CrawlerItem)gridView_Crawlers.GetRow(row);
 
