@@ -15,7 +15,7 @@ using Xunit;
 namespace BelneVo.Crawler.Tests
 {
     /// <summary>
-    /// One test a job (shared/jobs.md), through the program as Program.Main starts it.
+    /// The program's features, each tested through the program as Program.Main starts it.
     /// </summary>
     public class ProgramTests
     {
@@ -68,7 +68,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J1_Start_ShowsRibbonPanelsAndRuntime()
+        public void Start_ShowsRibbonPanelsAndRuntime()
         {
             using (var program = new RunningProgram())
             {
@@ -83,7 +83,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J2_Load_ListsOneStoppedRowPerSiteConfig()
+        public void Load_ListsOneStoppedRowPerSiteConfig()
         {
             SiteConfigs.Clear();
             SiteConfigs.Write("SiteA", "http://127.0.0.1:1/a");
@@ -101,7 +101,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J2_Load_WithNoSiteConfig_WarnsAndListsNothing()
+        public void Load_WithNoSiteConfig_WarnsAndListsNothing()
         {
             SiteConfigs.Clear();
             using (var program = new RunningProgram())
@@ -114,7 +114,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J3_J6_Start_CrawlsTheSiteUntilFinishedAndShowsTheBrokenLinksWarning()
+        public void Start_CrawlsTheSiteUntilFinishedAndShowsTheBrokenLinksWarning()
         {
             using (var site = new SiteServer())
             using (var program = StartCrawl(site))
@@ -131,7 +131,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J4_Pause_HoldsTheCountAndStartGoesOn()
+        public void Pause_HoldsTheCountAndStartGoesOn()
         {
             using (var site = new SiteServer { Delay = 300 })
             using (var program = StartCrawl(site))
@@ -152,7 +152,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J5_Stop_ReleasesTheCrawlersAndLoadStartsAgain()
+        public void Stop_ReleasesTheCrawlersAndLoadStartsAgain()
         {
             using (var site = new SiteServer { Delay = 10000 })
             using (var program = StartCrawl(site))
@@ -169,7 +169,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J6_FailingStartPage_FailsWithTheExceptionInTheTooltip()
+        public void FailingStartPage_FailsWithTheExceptionInTheTooltip()
         {
             SiteConfigs.Clear();
             SiteConfigs.Write("Down", "http://127.0.0.1:" + SiteServer.FreePort() + "/");
@@ -184,7 +184,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J7_J8_ContextMenu_ShowsTheCrawlersBrowserAndReloadsItsPage()
+        public void ContextMenu_ShowsTheCrawlersBrowserAndReloadsItsPage()
         {
             using (var site = new SiteServer())
             using (var program = StartCrawl(site))
@@ -203,7 +203,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J9_ShowMainLog_ShowsLogLinesInThePanelAndTheFile()
+        public void ShowMainLog_ShowsLogLinesInThePanelAndTheFile()
         {
             SiteConfigs.Clear();
             using (var program = new RunningProgram())
@@ -217,7 +217,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J10_WindowsMenu_ShowsAndHidesPanelsAndChecksFollowThem()
+        public void WindowsMenu_ShowsAndHidesPanelsAndChecksFollowThem()
         {
             using (var program = new RunningProgram())
             {
@@ -237,7 +237,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J11_ResetView_BringsHiddenPanelsBack()
+        public void ResetView_BringsHiddenPanelsBack()
         {
             using (var program = new RunningProgram())
             {
@@ -253,7 +253,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J12_ViewPerformanceCounters_StartsPerfmon()
+        public void ViewPerformanceCounters_StartsPerfmon()
         {
             var folder = Path.Combine(Path.GetTempPath(), "perfmon" + Guid.NewGuid());
             Directory.CreateDirectory(folder);
@@ -277,7 +277,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J13_Close_SavesTheLayoutAndTheNextStartRestoresIt()
+        public void Close_SavesTheLayoutAndTheNextStartRestoresIt()
         {
             using (var program = new RunningProgram())
             {
@@ -294,7 +294,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J14_RemoteCaller_LoadsStartsPausesAndStopsCrawlers()
+        public void RemoteCaller_LoadsStartsPausesAndStopsCrawlers()
         {
             using (var site = new SiteServer { Delay = 300 })
             {
@@ -322,7 +322,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J15_Exit_MailsTheLogFile()
+        public void Exit_MailsTheLogFile()
         {
             var mail = new MailServer();
             new RunningProgram().Dispose();
@@ -333,7 +333,7 @@ namespace BelneVo.Crawler.Tests
         }
 
         [Fact]
-        public void J16_FatalError_IsLoggedBeforeTheDialogShows()
+        public void FatalError_IsLoggedBeforeTheDialogShows()
         {
             File.WriteAllText(RunningProgram.LayoutFile, "not a layout");
             try
